@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Microsoft.Office.Tools.Ribbon;
 
 
-namespace eRechnung
+namespace eRechnung_3_0
 {
     public partial class ebI_Ribbon : RibbonBase
     {
@@ -42,6 +42,13 @@ namespace eRechnung
         internal RibbonGallery btgZustellung;
         internal RibbonButton btnMailAndSave;
         internal RibbonButton btnErbGvAt;
+
+        public ebI_Ribbon()
+            : base()
+        {
+            InitializeComponent();
+            _supertip = "Klicken Sie hier, um den Zustelldienst {0} {1}.";
+        }
 
         private void ebI_Ribbon_Load(object sender, RibbonUIEventArgs e)
         {
@@ -149,7 +156,7 @@ namespace eRechnung
 
         private void BtnLoadTemplate_Click(object sender, RibbonControlEventArgs e)
         {
-            Globals.ThisDocument.LoadTemplateXML(global::eRechnung.Inv.InvoiceXML.TemplateTypes.FromFile);
+            Globals.ThisDocument.LoadTemplateXML(global::eRechnung_3_0.Inv.InvoiceXML.TemplateTypes.FromFile);
         }
 
         private void BtnEbInterface_Click(object sender, RibbonControlEventArgs e)
@@ -206,7 +213,7 @@ namespace eRechnung
             {
                 return;
             }
-            Globals.ThisDocument.LoadTemplateXML(global::eRechnung.Inv.InvoiceXML.TemplateTypes.Empty);
+            Globals.ThisDocument.LoadTemplateXML(global::eRechnung_3_0.Inv.InvoiceXML.TemplateTypes.Empty);
         }
         /// <summary>
         /// Goes through Globals.Ribbons instead of this, so it acts on the ribbon instance the

@@ -49,5 +49,13 @@ namespace eRechnung_3_0
 		public ThisRibbonCollection()
 		{
 		}
+
+		internal ebI_Ribbon ebI_Ribbon
+		{
+			get
+			{
+				return this.GetRibbon<ebI_Ribbon>();
+			}
+		}
 	}
 }

@@ -9,7 +9,7 @@ using System.Reflection;
 using System.Globalization;
 using System.Windows.Forms;
 
-namespace eRechnung_3_0
+namespace eRechnung_3_0.Inv
 {
     /// <summary>
     /// Moves invoice data between the document's custom XML part, the DsInvoice tables and a saved
@@ -105,6 +105,15 @@ namespace eRechnung_3_0
 
         public DsInvoice InvDetails;        // details of details
 
+        public enum SaveMethodeTypes { SaveAsUnsignedInvoice, SaveAsTemplate, MailUnsignedInvoice, MailSignedInvoice }
+        public enum TemplateTypes { Empty, FromFile }
+
+        /// <summary>
+        /// Set by the launch gallery: the mailed variants of SaveXml hand the file to this
+        /// delivery service instead of mailing it. SaveXml clears it.
+        /// </summary>
+        public ZustellSetting SelectedZustelldienst;
+
         object missing = System.Type.Missing;
 
         // constructor
@@ -136,7 +145,7 @@ namespace eRechnung_3_0
             if (xmlData != null)
             {
                 CustomXMLPart MyXMLPart = Globals.ThisDocument.CustomXMLParts.SelectByID(Globals.ThisDocument.InvoiceXMLPartID);
-                if (Globals.ThisDocument.InvoiceXMLPartID != null)
+                if (MyXMLPart == null)
                 {
                     MyXMLPart = Globals.ThisDocument.CustomXMLParts.Add(xmlData, missing);
                     Globals.ThisDocument.InvoiceXMLPartID = MyXMLPart.Id;
@@ -149,9 +158,10 @@ namespace eRechnung_3_0
             return null;
         }
         /// <summary>
-        /// Works on a local copy of the part's XML, so the part itself is not changed.
+        /// Works on a local copy of the part's XML, so the part itself is not changed. With sign,
+        /// the signed invoice is written. Gives the written file's name, or null.
         /// </summary>
-        public void SaveXML(CustomXMLPart XMLPart)
+        public string SaveXML(CustomXMLPart XMLPart, bool sign = false)
         {
             XmlDocument doc = new XmlDocument();
             // With no resolver, loading does not fetch external resources referenced by the XML.
@@ -189,6 +199,11 @@ namespace eRechnung_3_0
                 // prepared.
                 throw;
             }
+            if (sign)
+            {
+                doc = HandySignatur.Sign(doc);
+                if (doc == null) return null;
+            }
 
             // Display a dialog box where the user can select a path and filename for the file:
             SaveFileDialog saveFileDialog = new SaveFileDialog();
@@ -208,12 +223,120 @@ namespace eRechnung_3_0
                     // Save the document to a file.
                     doc.Save(xWriter);
                     xWriter.Close();
+                    return saveFileDialog.FileName;
                 }
             }
             catch (Exception exp)
             {
                 MessageBox.Show(exp.Message, "Save As XML");
             }
+            return null;
+        }
+
+        /// <summary>
+        /// Takes the drop-down values, the items and the discounts into the part and writes the
+        /// file. The mailed variants (signed with MailSignedInvoice) then hand the file to the
+        /// selected delivery service, or mail it with a PDF of the document to the recipient.
+        /// </summary>
+        public void SaveXml(SaveMethodeTypes saveMethode)
+        {
+            ThisDocument thisDoc = Globals.ThisDocument;
+            bool send = saveMethode == SaveMethodeTypes.MailUnsignedInvoice || saveMethode == SaveMethodeTypes.MailSignedInvoice;
+            try
+            {
+                string mailTo = thisDoc.CC_ReceipientEmail.Text.Trim();
+                if (send && SelectedZustelldienst == null && mailTo == "")
+                {
+                    MessageBox.Show("Die Rechnung enthält keine E-Mail Adresse des Rechnungsempfängers.", "Versenden", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+                InvCurrency = thisDoc.CC_Currency.Text;
+                InvBillerCountry = thisDoc.CC_BillerCountry.Text;
+                InvRecipientCountry = thisDoc.CC_ReceipientCountry.Text;
+                InvBankCountry = thisDoc.CC_BankCountry.Text;
+                InvDocType = thisDoc.CC_DocumentType.Text;
+                InvDocTitle = thisDoc.CC_DocumentTitle.Text;
+                CustomXMLPart part = thisDoc.CustomXMLParts.SelectByID(thisDoc.InvoiceXMLPartID);
+                try
+                {
+                    Details2XML(part);
+                    Skonto2XML(part);
+                }
+                catch (Exception)
+                {
+                    // Details2XML or Skonto2XML has shown the message; no file is written.
+                    return;
+                }
+                string fileName = SaveXML(part, saveMethode == SaveMethodeTypes.MailSignedInvoice);
+                if (fileName == null || !send)
+                {
+                    return;
+                }
+                if (SelectedZustelldienst != null)
+                {
+                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(SelectedZustelldienst.ClientPath, "\"" + fileName + "\"") { UseShellExecute = false });
+                    MessageBox.Show("Die Rechnung wurde an den Zustelldienst " + SelectedZustelldienst.Dienst + " übergeben.", "Zustellung");
+                    return;
+                }
+                string pdfName = Path.ChangeExtension(fileName, ".pdf");
+                thisDoc.ExportAsFixedFormat(pdfName, WdExportFormat.wdExportFormatPDF);
+                SendMail(mailTo, fileName, pdfName);
+            }
+            finally
+            {
+                SelectedZustelldienst = null;
+            }
+        }
+
+        private void SendMail(string mailTo, string xmlFile, string pdfFile)
+        {
+            Properties.Settings settings = Properties.Settings.Default;
+            try
+            {
+                using (System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage(settings.setMailFrom, mailTo))
+                {
+                    mail.Subject = Globals.ThisDocument.CC_DocumentTitle.Text + " " + Globals.ThisDocument.CC_InvoiceNumber.Text;
+                    mail.Body = "Im Anhang finden Sie die Rechnung im ebInterface Format und als PDF.";
+                    mail.Attachments.Add(new System.Net.Mail.Attachment(xmlFile));
+                    mail.Attachments.Add(new System.Net.Mail.Attachment(pdfFile));
+                    System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient(settings.setMailHost, settings.setMailPort);
+                    if (settings.setMailUser != "")
+                    {
+                        client.Credentials = new System.Net.NetworkCredential(settings.setMailUser, settings.setMailPassword);
+                    }
+                    client.Send(mail);
+                }
+                MessageBox.Show("Die Rechnung wurde an " + mailTo + " gesendet.", "Versenden");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Die Rechnung wurde gespeichert, aber nicht gesendet: " + ex.Message, "Versenden", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Rebuilds the discounts of the payment conditions from TblInvSkonto, as Details2XML
+        /// does with the items.
+        /// </summary>
+        public CustomXMLPart Skonto2XML(CustomXMLPart xDoc)
+        {
+            const string xmlDiscount = "<eb:Discount xmlns:eb=\"http://www.ebinterface.at/schema/3p0/\"><eb:PaymentDate>{0}</eb:PaymentDate><eb:Percentage>{1}</eb:Percentage></eb:Discount>";
+            try
+            {
+                foreach (CustomXMLNode vNode in xDoc.SelectNodes(xPathDiscntLine)) vNode.Delete();
+                CustomXMLNode xParent = xDoc.SelectSingleNode("eb:Invoice/eb:PaymentConditions");
+                foreach (DataRow row in this.InvDetails.TblInvSkonto.Select())
+                {
+                    string datum = ((DateTime)row["SpBisDatum"]).ToString("yyyy-MM-dd");
+                    xParent.AppendChildSubtree(String.Format(xmlDiscount, datum, FormatDecimal(row["SpSkontoProz"].ToString())));
+                }
+            }
+            catch (Exception eSkonto)
+            {
+                MessageBox.Show(eSkonto.Message);
+                throw;
+            }
+            return xDoc;
         }
 
         /// <summary>
@@ -249,7 +372,7 @@ namespace eRechnung_3_0
 
             // The fragment declares the eb namespace itself so the appended elements land in the
             // invoice namespace. DiscountFlag is always written as false.
-            const string xmlItem = "<eb:ListLineItem xmlns:eb=\"http://www.ebinterface.at/schema/3p0/\"><eb:PositionNumber>{0}</eb:PositionNumber><eb:Description>{1}</eb:Description><eb:BillersArticleNumber>{2}</eb:BillersArticleNumber><eb:Quantity eb:Unit='{3}'>{4}</eb:Quantity><eb:UnitPrice>{5}</eb:UnitPrice><eb:DiscountFlag>false</eb:DiscountFlag><eb:LineItemAmount>{6}</eb:LineItemAmount></eb:ListLineItem>";
+            const string xmlItem = "<eb:ListLineItem xmlns:eb=\"http://www.ebinterface.at/schema/3p0/\"><eb:PositionNumber>{0}</eb:PositionNumber><eb:Description>{1}</eb:Description><eb:BillersArticleNumber>{2}</eb:BillersArticleNumber><eb:Quantity eb:Unit='{3}'>{4}</eb:Quantity><eb:UnitPrice>{5}</eb:UnitPrice><eb:DiscountFlag>false</eb:DiscountFlag><eb:ReductionRate>{7}</eb:ReductionRate><eb:TaxRate>{8}</eb:TaxRate><eb:LineItemAmount>{6}</eb:LineItemAmount></eb:ListLineItem>";
             try
             {
                 // go through each line
@@ -271,18 +394,18 @@ namespace eRechnung_3_0
                 {
                     // Text values are inserted into raw XML, so markup characters, including the
                     // quote around the Unit attribute, must be escaped.
-                    ArtikelNr = System.Security.SecurityElement.Escape(tblRows[i]["dtArtikelNr"].ToString());
+                    ArtikelNr = System.Security.SecurityElement.Escape(tblRows[i]["SpArtikelNr"].ToString());
                     // Numbers are not escaped but are reformatted. A non-numeric cell throws a
                     // FormatException, which is shown and rethrown.
-                    Menge = FormatDecimal(tblRows[i]["DtMenge"].ToString());
-                    Bezeichnung = System.Security.SecurityElement.Escape(tblRows[i]["DtBeschreibung"].ToString());
-                    Einzelpreis = FormatDecimal(tblRows[i]["DtStueckPreis"].ToString());
-                    Einheit = System.Security.SecurityElement.Escape(tblRows[i]["DtEinheit"].ToString());
-                    Position = System.Security.SecurityElement.Escape(tblRows[i]["DtPosition"].ToString());
-                    ZeilenPreis = FormatDecimal(tblRows[i]["DtZeilenPreis"].ToString());
+                    Menge = FormatDecimal(tblRows[i]["SpMenge"].ToString());
+                    Bezeichnung = System.Security.SecurityElement.Escape(tblRows[i]["SpBezeichnung"].ToString());
+                    Einzelpreis = FormatDecimal(tblRows[i]["SpEinzelpreis"].ToString());
+                    Einheit = System.Security.SecurityElement.Escape(tblRows[i]["SpEinheit"].ToString());
+                    Position = System.Security.SecurityElement.Escape(tblRows[i]["SpPosition"].ToString());
+                    ZeilenPreis = FormatDecimal(tblRows[i]["SpZeilenPreis"].ToString());
 
                     // Create a line and set it up
-                    TargetNode = String.Format(xmlItem, Position, Bezeichnung, ArtikelNr,Einheit,Menge,Einzelpreis, ZeilenPreis);
+                    TargetNode = String.Format(xmlItem, Position, Bezeichnung, ArtikelNr,Einheit,Menge,Einzelpreis, ZeilenPreis, FormatDecimal(tblRows[i]["SpRabattProz"].ToString()), FormatDecimal(tblRows[i]["SpMwSt"].ToString()));
                     // Lines are appended in table row order.
                     xParent.AppendChildSubtree(TargetNode);
                     }

@@ -76,7 +76,7 @@ namespace eRechnung_3_0
 		public void RbnBtn_EditDetails_Click(Office.IRibbonControl control)
 		{
 			// Each click opens a new modeless form, so several details forms can be open at once.
-			Form form = new DetailsForm();
+			Form form = new FrmDetails();
 			form.Show();
 		}
 		public void RbnBtn_Settings_Click(Office.IRibbonControl control)

@@ -1,4 +1,4 @@
-namespace eRechnung_3._0
+namespace eRechnung_3_0
 {
     using System;
     using System.Windows.Forms;
@@ -65,6 +65,10 @@ namespace eRechnung_3._0
         
         [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "9.0.0.0")]
         private object missing = System.Type.Missing;
+
+        internal Inv.InvoiceXML InvXml;
+
+        internal string InvoiceXMLPartID;
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -478,6 +482,164 @@ namespace eRechnung_3._0
         
         private void ThisDocument_Startup(object sender, System.EventArgs e)
         {
+            this.InvXml = new Inv.InvoiceXML();
+            InvoiceXSD invoiceXsd = new InvoiceXSD();
+            foreach (string currency in invoiceXsd.GetAllCurrencies())
+            {
+                this.CC_Currency.DropDownListEntries.Add(currency, currency, 0);
+            }
+            foreach (string docType in invoiceXsd.GetAllInvoiceTypes())
+            {
+                this.CC_DocumentType.DropDownListEntries.Add(docType, docType, 0);
+            }
+            this.LoadInvoice(this.InvXml.GetFromXMLResource());
+        }
+
+        /// <summary>
+        /// Puts the invoice in place of the document's custom XML part, maps the content controls
+        /// to its nodes and loads the item and discount tables from it.
+        /// </summary>
+        private void LoadInvoice(string xmlData)
+        {
+            Microsoft.Office.Core.CustomXMLPart part = this.CustomXMLParts.SelectByID(this.InvoiceXMLPartID);
+            if (part != null)
+            {
+                part.Delete();
+                this.InvoiceXMLPartID = null;
+            }
+            part = this.InvXml.AddCustomXmlPart(xmlData);
+            this.CC_BillerName.XMLMapping.SetMapping(Inv.InvoiceXML.xPathBillerName, Inv.InvoiceXML.Prefix, part);
+            this.CC_BillerStreet.XMLMapping.SetMapping(Inv.InvoiceXML.xPathBillerStreet, Inv.InvoiceXML.Prefix, part);
+            this.CC_BillerZip.XMLMapping.SetMapping(Inv.InvoiceXML.xPathBillerZip, Inv.InvoiceXML.Prefix, part);
+            this.CC_BillerTown.XMLMapping.SetMapping(Inv.InvoiceXML.xPathBillerTown, Inv.InvoiceXML.Prefix, part);
+            this.CC_BillerCountry.XMLMapping.SetMapping(Inv.InvoiceXML.xPathBillerCountry, Inv.InvoiceXML.Prefix, part);
+            this.CC_BillerPhone.XMLMapping.SetMapping(Inv.InvoiceXML.xPathBillerPhone, Inv.InvoiceXML.Prefix, part);
+            this.CC_BillerEmail.XMLMapping.SetMapping(Inv.InvoiceXML.xPathBillerEmail, Inv.InvoiceXML.Prefix, part);
+            this.CC_BillerVATID.XMLMapping.SetMapping(Inv.InvoiceXML.xPathBillerVATID, Inv.InvoiceXML.Prefix, part);
+            this.CC_ReceipientName.XMLMapping.SetMapping(Inv.InvoiceXML.xPathInvRecName, Inv.InvoiceXML.Prefix, part);
+            this.CC_ReceipientStreet.XMLMapping.SetMapping(Inv.InvoiceXML.xPathInvRecStreet, Inv.InvoiceXML.Prefix, part);
+            this.CC_ReceipientZip.XMLMapping.SetMapping(Inv.InvoiceXML.xPathInvRecZip, Inv.InvoiceXML.Prefix, part);
+            this.CC_ReceipientTown.XMLMapping.SetMapping(Inv.InvoiceXML.xPathInvRecTown, Inv.InvoiceXML.Prefix, part);
+            this.CC_ReceipientCountry.XMLMapping.SetMapping(Inv.InvoiceXML.xPathInvRecCountry, Inv.InvoiceXML.Prefix, part);
+            this.CC_ReceipientPhone.XMLMapping.SetMapping(Inv.InvoiceXML.xPathInvRecPhone, Inv.InvoiceXML.Prefix, part);
+            this.CC_ReceipientEmail.XMLMapping.SetMapping(Inv.InvoiceXML.xPathInvRecEmail, Inv.InvoiceXML.Prefix, part);
+            this.CC_ReceipientVATID.XMLMapping.SetMapping(Inv.InvoiceXML.xPathInvRecVATID, Inv.InvoiceXML.Prefix, part);
+            this.CC_RecipientSalutation.XMLMapping.SetMapping(Inv.InvoiceXML.xPathInvRecSalute, Inv.InvoiceXML.Prefix, part);
+            this.CC_DocumentTitle.XMLMapping.SetMapping(Inv.InvoiceXML.xPathDocumentTitle, Inv.InvoiceXML.Prefix, part);
+            this.CC_BillersReceipientID.XMLMapping.SetMapping(Inv.InvoiceXML.xPathInvRecBillerID, Inv.InvoiceXML.Prefix, part);
+            this.CC_InvoiceNumber.XMLMapping.SetMapping(Inv.InvoiceXML.xPathInvNumber, Inv.InvoiceXML.Prefix, part);
+            this.CC_InvoiceDate.XMLMapping.SetMapping(Inv.InvoiceXML.xPathInvDate, Inv.InvoiceXML.Prefix, part);
+            this.CC_DocumentType.XMLMapping.SetMapping(Inv.InvoiceXML.xPathDocumentType, Inv.InvoiceXML.Prefix, part);
+            this.CC_Currency.XMLMapping.SetMapping(Inv.InvoiceXML.xPathCurrency, Inv.InvoiceXML.Prefix, part);
+            this.CC_DeliverydateStart.XMLMapping.SetMapping(Inv.InvoiceXML.xPathDeliveryDate, Inv.InvoiceXML.Prefix, part);
+            this.CC_DueDate.XMLMapping.SetMapping(Inv.InvoiceXML.xPathPaymtDuedate, Inv.InvoiceXML.Prefix, part);
+            this.CC_BankName.XMLMapping.SetMapping(Inv.InvoiceXML.xPathBankName, Inv.InvoiceXML.Prefix, part);
+            this.CC_BankCode.XMLMapping.SetMapping(Inv.InvoiceXML.xPathBankBLZ, Inv.InvoiceXML.Prefix, part);
+            this.CC_BankAccountNr.XMLMapping.SetMapping(Inv.InvoiceXML.xPathBankAcctNr, Inv.InvoiceXML.Prefix, part);
+            this.CC_BankAccountOwner.XMLMapping.SetMapping(Inv.InvoiceXML.xPathBankAcctOwner, Inv.InvoiceXML.Prefix, part);
+            this.CC_BankCountry.XMLMapping.SetMapping(Inv.InvoiceXML.xPathBankLand, Inv.InvoiceXML.Prefix, part);
+            this.CC_BankIBAN.XMLMapping.SetMapping(Inv.InvoiceXML.xPathBankIBAN, Inv.InvoiceXML.Prefix, part);
+            this.CC_OrderReference.XMLMapping.SetMapping(Inv.InvoiceXML.xPathOrderRef, Inv.InvoiceXML.Prefix, part);
+            this.CC_OrderDate.XMLMapping.SetMapping(Inv.InvoiceXML.xPathOrderRefDate, Inv.InvoiceXML.Prefix, part);
+            this.InvXml.InvDetails.Clear();
+            this.InvXml.LoadDetailsTable(part, this.InvXml.InvDetails);
+            this.InvXml.LoadSkontoTable(part, this.InvXml.InvDetails);
+        }
+
+        /// <summary>
+        /// Empty: every field and both tables emptied, the biller taken from the settings.
+        /// FromFile: an ebInterface invoice chosen by the user replaces the document's invoice.
+        /// </summary>
+        internal void LoadTemplateXML(Inv.InvoiceXML.TemplateTypes templateType)
+        {
+            System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
+            if (templateType == Inv.InvoiceXML.TemplateTypes.FromFile)
+            {
+                OpenFileDialog openFileDialog = new OpenFileDialog();
+                openFileDialog.Filter = "XML files (*.xml)|*.xml|All files (*.*)|*.*";
+                if (openFileDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                try
+                {
+                    xml.Load(openFileDialog.FileName);
+                }
+                catch (System.Xml.XmlException)
+                {
+                    xml = new System.Xml.XmlDocument();
+                }
+                if (xml.DocumentElement == null || xml.DocumentElement.LocalName != "Invoice" || xml.DocumentElement.NamespaceURI != Inv.InvoiceXML.PrefixURL)
+                {
+                    MessageBox.Show("Die Datei ist keine ebInterface Rechnung.", "XML Vorlage laden", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+                this.LoadInvoice(xml.OuterXml);
+            }
+            else
+            {
+                xml.LoadXml(this.InvXml.GetFromXMLResource());
+                foreach (System.Xml.XmlNode node in xml.SelectNodes("//*[local-name() = 'ListLineItem' or local-name() = 'Discount']"))
+                {
+                    node.ParentNode.RemoveChild(node);
+                }
+                foreach (System.Xml.XmlNode node in xml.SelectNodes("//text() | //@*[not(starts-with(name(), 'xmlns'))]"))
+                {
+                    node.Value = "";
+                }
+                this.LoadInvoice(xml.OuterXml);
+                this.CC_BillerName.Text = Properties.Settings.Default.setBillerName;
+                this.CC_BillerStreet.Text = Properties.Settings.Default.setBillerStreet;
+                this.CC_BillerZip.Text = Properties.Settings.Default.setBillerZip;
+                this.CC_BillerTown.Text = Properties.Settings.Default.setBillerTown;
+                this.CC_BillerCountry.Text = Properties.Settings.Default.setBillerCountry;
+                this.CC_BillerPhone.Text = Properties.Settings.Default.setBillerPhone;
+                this.CC_BillerEmail.Text = Properties.Settings.Default.setBillerEmail;
+                this.CC_BillerVATID.Text = Properties.Settings.Default.setBillerVATID;
+                this.CC_BankName.Text = Properties.Settings.Default.setBankName;
+                this.CC_BankCode.Text = Properties.Settings.Default.setBankCode;
+                this.CC_BankCountry.Text = Properties.Settings.Default.setBankCountry;
+                this.CC_BankAccountNr.Text = Properties.Settings.Default.setBankAccountNr;
+                this.CC_BankAccountOwner.Text = Properties.Settings.Default.setBankAccountOwner;
+                this.CC_BankIBAN.Text = Properties.Settings.Default.setBankIBAN;
+            }
+        }
+
+        internal void SaveXML()
+        {
+            this.InvXml.SaveXml(Inv.InvoiceXML.SaveMethodeTypes.SaveAsUnsignedInvoice);
+        }
+
+        internal void Click_Settings()
+        {
+            Form frmEbInterfaceSettings = new FrmEbInterfaceSettings();
+            frmEbInterfaceSettings.Show();
+        }
+
+        /// <summary>
+        /// Confirms the recipient's UID at FinanzOnline and shows the answer.
+        /// </summary>
+        internal void UID_Bestaetigung()
+        {
+            string uid = this.CC_ReceipientVATID.Text.Trim();
+            if (uid == "")
+            {
+                MessageBox.Show("Bitte die UID des Rechnungsempfängers eintragen.", "UID Bestätigung", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            if (Properties.Settings.Default.setFinOnlTeilnehmerId == "" || Properties.Settings.Default.setFinOnlBenutzerId == "")
+            {
+                MessageBox.Show("Bitte zuerst die Zugangsdaten für FinanzOnline in den Einstellungen eintragen.", "UID Bestätigung", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            try
+            {
+                MessageBox.Show(FinanzOnline.UidAbfrage(uid), "UID Bestätigung");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("FinanzOnline ist nicht erreichbar: " + ex.Message, "UID Bestätigung", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         
         private void ThisDocument_Shutdown(object sender, System.EventArgs e)
@@ -487,6 +649,11 @@ namespace eRechnung_3._0
         protected override Microsoft.Office.Core.IRibbonExtensibility CreateRibbonExtensibilityObject()
         {
             return new eRechung_Ribbon();
+        }
+
+        protected override Microsoft.Office.Tools.Ribbon.IRibbonExtension[] CreateRibbonObjects()
+        {
+            return new Microsoft.Office.Tools.Ribbon.IRibbonExtension[] { new ebI_Ribbon() };
         }
 
         #region VSTO generated code
