@@ -44,7 +44,7 @@ namespace eRechnung.Tests
                         object dialog = type.GetField("owner", any).GetValue(form);
                         string path = (string)queue.Dequeue();
                         if (path == null) { form.DialogResult = DialogResult.Cancel; continue; }
-                        ((ComboBox)type.GetField("fileNameComboBox", any).GetValue(form)).Text = path;
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(dialog)).Text = path;
                         ((Button)typeof(FileDialog).GetField("openSaveButton", any).GetValue(dialog)).PerformClick();
                     }
                     else if (form.Modal && queue.Count > 0 && queue.Peek() is Action<Form>)
