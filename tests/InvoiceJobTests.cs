@@ -11,6 +11,7 @@ using Xunit;
 
 namespace eRechnung.Tests
 {
+    [Collection("Word")]
     public class InvoiceJobTests : IDisposable
     {
         private readonly ThisDocument doc = Opened.Doc;

@@ -45,11 +45,11 @@ namespace eRechnung.Tests
                         string path = (string)queue.Dequeue();
                         if (path == null) { form.DialogResult = DialogResult.Cancel; continue; }
                         ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(dialog)).Text = path;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", any).GetValue(dialog)).PerformClick();
+                        form.BeginInvoke((Action)((Button)typeof(FileDialog).GetField("openSaveButton", any).GetValue(dialog)).PerformClick);
                     }
                     else if (form.Modal && queue.Count > 0 && queue.Peek() is Action<Form>)
                     {
-                        ((Action<Form>)queue.Dequeue())(form);
+                        form.BeginInvoke((Action<Form>)queue.Dequeue(), form);
                     }
                 }
             };

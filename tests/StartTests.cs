@@ -5,6 +5,7 @@ using Xunit;
 
 namespace eRechnung.Tests
 {
+    [Collection("Word")]
     public class StartTests
     {
         [Fact]

@@ -217,7 +217,8 @@ namespace eRechnung_3_0.Inv
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     XmlWriterSettings settings = new XmlWriterSettings();
-                    settings.Indent = true;
+                    // A signed invoice is written as signed: indenting it would break the signature.
+                    settings.Indent = !sign;
                     settings.NewLineChars = Environment.NewLine;
                     XmlWriter xWriter = XmlWriter.Create(saveFileDialog.FileName, settings);
                     // Save the document to a file.
