@@ -212,7 +212,7 @@ namespace WordHost
                     }
                     else
                     {
-                        item = new ToolStripButton(control.Label);
+                        item = new ToolStripButton(control.Label.Replace("&", "&&"));
                         item.Click += (s, e) => WordRuntime.Click(control);
                     }
                     item.ToolTipText = control.ScreenTip;
