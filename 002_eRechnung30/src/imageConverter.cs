@@ -8,7 +8,7 @@ namespace eRechnung_3_0.DataHandling
     /// </summary>
     internal class imageConverter : AxHost
     {
-        private imageConverter() : base(null)
+        private imageConverter() : base("59EE46BA-677D-4d20-BF10-8D8067CB8B33")
         {
         }
 
