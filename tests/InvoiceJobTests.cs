@@ -52,6 +52,7 @@ namespace eRechnung.Tests
             ns.AddNamespace("eb", InvoiceXML.PrefixURL);
             Assert.Equal(3, saved.SelectNodes(InvoiceXML.xPathListLine, ns).Count);
             XmlNode last = saved.SelectSingleNode(InvoiceXML.xPathListLine + "[3]", ns);
+            Assert.Equal("3", last.SelectSingleNode(InvoiceXML.xPathPos, ns).InnerText);
             Assert.Equal("Schulung <intern>", last.SelectSingleNode("eb:Description", ns).InnerText);
             Assert.Equal("5.00", last.SelectSingleNode("eb:ReductionRate", ns).InnerText);
             Assert.Equal("10.00", last.SelectSingleNode("eb:TaxRate", ns).InnerText);
@@ -62,7 +63,7 @@ namespace eRechnung.Tests
             Opened.Answer(() => WordRuntime.Click(Opened.Ribbon.btnNewInvoice), DialogResult.Yes);
             Assert.Equal(0, items.Rows.Count);
             Opened.Answer(() => WordRuntime.Click(Opened.Ribbon.BtnLoadTemplate), file);
-            Assert.Equal(3, items.Rows.Count);
+            Assert.Equal(new[] { 1, 2, 3 }, items.Select().Select(r => (int)r["SpPosition"]));
             Assert.Equal(5m, items.Rows[0]["SpMenge"]);
             Assert.Equal(10m, items.Rows[2]["SpMwSt"]);
             Assert.Equal(2, doc.InvXml.InvDetails.TblInvSkonto.Rows.Count);

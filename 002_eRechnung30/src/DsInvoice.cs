@@ -5,7 +5,7 @@ namespace eRechnung_3_0
 {
     /// <summary>
     /// The invoice's line items and discounts. Position and line amount of an item are derived
-    /// from its row.
+    /// from its row; emptying the tables numbers the next items from 1 again.
     /// </summary>
     public class DsInvoice : DataSet
     {
@@ -18,6 +18,7 @@ namespace eRechnung_3_0
             DataColumn pos = TblInvDetails.Columns.Add("SpPosition", typeof(int));
             pos.AutoIncrement = true;
             pos.AutoIncrementSeed = 1;
+            TblInvDetails.TableCleared += (s, e) => { pos.AutoIncrementStep = -1; pos.AutoIncrementSeed = -1; pos.AutoIncrementStep = 1; pos.AutoIncrementSeed = 1; };
             TblInvDetails.Columns.Add("SpArtikelNr", typeof(string));
             TblInvDetails.Columns.Add("SpBezeichnung", typeof(string));
             TblInvDetails.Columns.Add("SpMenge", typeof(decimal));
