@@ -98,6 +98,20 @@ namespace eRechnung.Tests
         }
 
         [Fact]
+        public void ItemsWithoutTheOptionalFieldsAreLoaded()
+        {
+            string file = Path.Combine(dir, "knapp.xml");
+            File.WriteAllText(file, doc.InvXml.GetFromXMLResource().Replace("<eb:ReductionRate>10.00</eb:ReductionRate>", "").Replace("<eb:BillersArticleNumber>B-100</eb:BillersArticleNumber>", ""));
+            var messages = Opened.Answer(() => WordRuntime.Click(Opened.Ribbon.BtnLoadTemplate), file);
+            Assert.Empty(messages);
+            DataTable items = doc.InvXml.InvDetails.TblInvDetails;
+            Assert.Equal(2, items.Rows.Count);
+            Assert.Equal("", items.Rows[0]["SpArtikelNr"]);
+            Assert.Equal(0m, items.Rows[1]["SpRabattProz"]);
+            Assert.Equal(300m, items.Rows[1]["SpZeilenPreis"]);
+        }
+
+        [Fact]
         public void AFileThatIsNoInvoiceLeavesTheDocumentAsItWas()
         {
             string file = Path.Combine(dir, "brief.xml");

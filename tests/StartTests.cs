@@ -14,6 +14,8 @@ namespace eRechnung.Tests
             ThisDocument doc = Opened.Doc;
             Assert.Same(doc, Globals.ThisDocument);
             Assert.Single(doc.CustomXMLParts);
+            Assert.Same(doc.CustomXMLParts.SelectByID(doc.InvoiceXMLPartID), doc.InvXml.AddCustomXmlPart("<Rechnung/>"));
+            Assert.Single(doc.CustomXMLParts);
             Assert.Equal("Muster Software GmbH", doc.CC_BillerName.Text);
             Assert.Equal("EUR", doc.CC_Currency.Text);
             Assert.Equal("Invoice", doc.CC_DocumentType.Text);

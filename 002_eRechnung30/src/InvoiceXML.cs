@@ -130,11 +130,13 @@ namespace eRechnung_3_0.Inv
             Assembly asm = System.Reflection.Assembly.GetExecutingAssembly();
 
             Stream resStream = asm.GetManifestResourceStream("eRechnung_3_0.DEMORechnungVALREBEX.XML");
-            StreamReader sr = new System.IO.StreamReader(resStream);
-            if (sr != null)
+            using (StreamReader sr = new System.IO.StreamReader(resStream))
             {
-                string values = sr.ReadToEnd();
-                return values;
+                if (sr != null)
+                {
+                    string values = sr.ReadToEnd();
+                    return values;
+                }
             }
             return null;
 
@@ -220,10 +222,12 @@ namespace eRechnung_3_0.Inv
                     // A signed invoice is written as signed: indenting it would break the signature.
                     settings.Indent = !sign;
                     settings.NewLineChars = Environment.NewLine;
-                    XmlWriter xWriter = XmlWriter.Create(saveFileDialog.FileName, settings);
-                    // Save the document to a file.
-                    doc.Save(xWriter);
-                    xWriter.Close();
+                    using (XmlWriter xWriter = XmlWriter.Create(saveFileDialog.FileName, settings))
+                    {
+                        // Save the document to a file.
+                        doc.Save(xWriter);
+                        xWriter.Close();
+                    }
                     return saveFileDialog.FileName;
                 }
             }
@@ -351,8 +355,8 @@ namespace eRechnung_3_0.Inv
             // "eb:Invoice/eb:PaymentConditions/eb:Discount[1]/eb:Percentage".
             Result = String.Format(xPathList + "[{0}]", i + 1) + @"/" + XMLFieldName;
             CustomXMLNode xnode = XMLPart.SelectSingleNode(Result);
-            // If no node matches, xnode is null and reading Text throws; the callers catch this.
-            strValue = xnode.Text;
+            // A missing node, such as an optional ReductionRate, gives an empty value.
+            if (xnode != null) strValue = xnode.Text;
             return strValue;
         }
 
@@ -432,10 +436,12 @@ namespace eRechnung_3_0.Inv
             return parseString;
         }
         /// <summary>
-        /// XML numbers always use a dot, so they are parsed with the invariant culture.
+        /// XML numbers always use a dot, so they are parsed with the invariant culture. An empty
+        /// value, from a missing node, is 0.
         /// </summary>
         private decimal ConvertXML2Decimal(string wert)
         {
+            if (wert == string.Empty) return 0;
             decimal work = decimal.Parse(wert, CultureInfo.InvariantCulture);
             return work;
         }

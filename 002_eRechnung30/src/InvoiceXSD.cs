@@ -23,11 +23,13 @@ namespace eRechnung_3_0
             Assembly asm = System.Reflection.Assembly.GetExecutingAssembly();
 
             Stream resStream = asm.GetManifestResourceStream("eRechnung_3_0.Invoice.xsd");
-            StreamReader sr = new System.IO.StreamReader(resStream);
-            xsdDoc = new XmlDocument();
-            if (sr != null)
+            using (StreamReader sr = new System.IO.StreamReader(resStream))
             {
-                xsdDoc.Load(sr); 
+                xsdDoc = new XmlDocument();
+                if (sr != null)
+                {
+                    xsdDoc.Load(sr); 
+                }
             }
             xMan = new XmlNamespaceManager(xsdDoc.NameTable);
             // The schema elements are in the XML Schema namespace, so the "xs" prefix must be
